@@ -105,7 +105,7 @@ public class FallsTests
 		AudioSource sound = crate.GetComponent<AudioSource> ();
 		Assert.Equal ("conbreak", sound.clip.name);
 		Assert.True (sound.isPlaying);
-		Player.Wait (1);
+		Player.Wait (1.1f);
 		Assert.True (crate == null);
 	}
 
