@@ -78,12 +78,18 @@ public class ClockAndAdsTests
 		GameObject clockObject = Clock (true), dirs = Scene.On ("3dtextfordirs");
 		Light alllight = Scene.On ("alllight", typeof (Light)).GetComponent<Light> ();
 		alllight.enabled = false;
-		CharacterController player = Scene.On ("Capsule", typeof (CharacterController)).GetComponent<CharacterController> ();
+		GameObject capsule = Scene.On ("Capsule", typeof (CharacterController), typeof (Animator), typeof (ThidPersonExampleController));
+		capsule.GetComponent<ThidPersonExampleController> ().animator = capsule.GetComponent<Animator> ();
+		Player.Axis ("Horizontal", 1);
 		clockObject.SetActive (true);
 		Player.Step ();
+		Vector3 at = capsule.transform.position;
+		Player.Wait (1);
+		Player.Axis ("Horizontal", 0);
+		Assert.Equal (at, capsule.transform.position);
 		Assert.True (clockObject.GetComponent<clock> ().guard2.activeSelf);
 		Assert.Equal ("HEY YOU! Back to your cell!", line.text);
-		Assert.True (alllight.enabled && !player.enabled && dirs == null && !joystick.activeSelf);
+		Assert.True (alllight.enabled && dirs == null && !joystick.activeSelf);
 	}
 
 	[Fact]

@@ -21,7 +21,7 @@ public class TruckTests
 		GameObject carObject = Scene.Obj ("car", typeof (car)), lamp = Scene.Obj ("lamp", typeof (lights), typeof (Light));
 		var c = carObject.GetComponent<car> ();
 		(c.thesi, c.explosion, c.joystick, c.lights, c.smallfire) = (thesi, Scene.Obj ("explosion"), Scene.Obj ("Joystick"), Scene.Obj ("lights"), Scene.Obj ("smallfire"));
-		(c.stan, c.whitesmoke, lamp.GetComponent<lights> ().light) = (Scene.On ("stan"), Scene.Obj ("whitesmoke"), lamp);
+		(c.stan, c.whitesmoke, lamp.GetComponent<lights> ().light, lamp.transform.parent) = (Scene.On ("stan"), Scene.Obj ("whitesmoke"), lamp, c.lights.transform);
 		foreach (GameObject o in new[] { wheels[0], wheels[1], carObject, lamp }) {
 			if (o.GetComponent<rotate> () != null)
 				o.GetComponent<rotate> ().enabled = false;
@@ -30,7 +30,6 @@ public class TruckTests
 		GameObject player = Scene.On ("Cube (2)", typeof (BoxCollider));
 		Player.Step ();
 		Assert.Equal ("Ohhh what a ride… oh my head… oh…", line.text);
-		Assert.InRange (lamp.GetComponent<Light> ().intensity, 2, 5);
 		Scene.Enter (carObject, player);
 		Assert.Equal ("Ohhh what a ride… oh my head… oh…", line.text);
 		Player.Wait (10);
@@ -44,11 +43,12 @@ public class TruckTests
 		Player.Wait (4.2f);
 		Assert.Equal ("Ahahaha SO LONG, SUCKERS!", line.text);
 		Assert.True (!truck.isKinematic && c.lights.activeSelf && c.whitesmoke.activeSelf);
+		Assert.InRange (lamp.GetComponent<Light> ().intensity, 2, 5);
 		Player.Wait (1);
 		Assert.True (truck.transform.position.y > 0);
 		Assert.InRange (wheels[0].transform.eulerAngles.z, 280, 359);
 		Player.Wait (4);
-		Assert.True (c.explosion.activeSelf && c.lights == null && !c.whitesmoke.activeSelf && c.smallfire.activeSelf);
+		Assert.True (c.explosion.activeSelf && c.lights == null && lamp == null && !c.whitesmoke.activeSelf && c.smallfire.activeSelf);
 		Assert.False (wheels[0].GetComponent<rotate> ().enabled);
 		Assert.Equal ("", line.text);
 		Player.Wait (10);

@@ -98,7 +98,8 @@ namespace UnityEngine
 
 		public void Move (Vector3 motion)
 		{
-			transform.position += motion;
+			if (enabled)
+				transform.position += motion;
 		}
 	}
 

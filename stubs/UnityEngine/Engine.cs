@@ -198,6 +198,7 @@ namespace UnityEngine
 		{
 			obj.destroyed = true;
 			if (obj is GameObject o) {
+				scene.Where (child => ReferenceEquals (child.transform.parent?.gameObject, o)).ToList ().ForEach (Kill);
 				scene.Remove (o);
 				o.components.ForEach (c => c.destroyed = true);
 			} else if (obj is Component c)

@@ -1,7 +1,7 @@
 /*
  * Stands in for the Unity engine: objects, game objects, components, scripts and transforms, as far
- * as the game's scripts rely on them. Destroying waits for the end of the frame, and a destroyed
- * object compares equal to null.
+ * as the game's scripts rely on them. Destroying waits for the end of the frame and takes the
+ * object's children with it, and a destroyed object compares equal to null.
  */
 using System;
 using System.Collections;
