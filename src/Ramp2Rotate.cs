@@ -9,6 +9,6 @@ public class Ramp2Rotate : MonoBehaviour {
 	}
 	void Rotate()
 	{
-		transform.Rotate(Vector3.left * 500* Time.deltaTime);
+		transform.Rotate(Vector3.left * 500* rotatetime);
 	}
 }

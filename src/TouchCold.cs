@@ -49,7 +49,8 @@ public GameObject Guard;
 		}
 		else{
 			// Turning cold on removes all steam, since no shower state with cold water running
-			// shows it.
+			// shows it, and cancels the guard that the steam called.
+			CancelInvoke("TestInvoke");
 			coldshower.GetComponent<EllipsoidParticleEmitter>().ClearParticles();
 			coldshower.SetActive (true);
 			if(!GameObject.Find("HotShower").GetComponent<AudioSource>().isPlaying){

@@ -56,14 +56,15 @@ public class Touchplatform2 : MonoBehaviour
 		//if barrel is not in the platform and is something in the rule = if barrel isnt on (placed in trigger box)
 		//and if barrel is not clicked - is not possible to be picked and be below platform - cause false
 		//or if cube is not in with true the amount so the other way around
-		if ((!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Vareli").GetComponent<touchvareli> ().isclickedbarrel == 0) || (!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked == 0)) {
+		if ((!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Vareli").GetComponent<touchvareli> ().isclickedbarrel == 0) || (!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Platform1") != null && GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked == 0)) {
 			GameObject.Find ("TextUI").GetComponent<Text> ().text = "That is not heavy, I can drag it...";
 		}
 		//else if barrel is not in platform and is clicked (which it has to)- is possible to push it below platform
-		if ((!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Vareli").GetComponent<touchvareli> ().isclickedbarrel == 1) || (!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked == 1)) {
+		if ((!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Vareli").GetComponent<touchvareli> ().isclickedbarrel == 1) || (!GameObject.Find ("pCube050").GetComponent<trigger> ().isintrigger && GameObject.Find ("Platform1") != null && GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked == 1)) {
 			GameObject.Find ("TextUI").GetComponent<Text> ().text = "That is not heavy, I can drag it...";
-			//clicked platform back to 0
-			GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked = 0;
+			//clicked platform back to 0, if it is still there
+			if (GameObject.Find ("Platform1") != null)
+				GameObject.Find ("Platform1").GetComponent<TouchPlatform> ().isclicked = 0;
 			//clicked now to false
 			GameObject.Find ("Vareli").GetComponent<touchvareli> ().isclickedbarrel = 0;
 			//if gameobject is there

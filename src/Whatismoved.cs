@@ -15,7 +15,7 @@ public class Whatismoved : MonoBehaviour {
 	void Update () {
 	if (isdone == 1) {
 			GameObject.Find ("Bostacle").transform.position = Vector3.Lerp (GameObject.Find ("Bostacle").transform.position, new Vector3 (2.4f, 0.38f, -3f), 0.5f * Time.deltaTime);
-			GameObject.Find ("Boole").transform.rotation=Quaternion.Lerp(GameObject.Find ("Boole").transform.rotation,Quaternion.Euler(GameObject.Find ("Boole").transform.rotation.x,-180f,GameObject.Find ("Boole").transform.rotation.z),Time.deltaTime);
+			GameObject.Find ("Boole").transform.rotation=Quaternion.Lerp(GameObject.Find ("Boole").transform.rotation,Quaternion.Euler(GameObject.Find ("Boole").transform.eulerAngles.x,-180f,GameObject.Find ("Boole").transform.eulerAngles.z),Time.deltaTime);
 				}
 				if (isdoneforother == 1) {
 						

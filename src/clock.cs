@@ -58,6 +58,8 @@ public class clock : MonoBehaviour {
 				interstitial.LoadAd (request);
 
 
+				interstitial.OnAdOpening -= this.openad;
+				interstitial.OnAdClosed -= this.closead;
 				interstitial.OnAdOpening += this.openad;
 				interstitial.OnAdClosed += this.closead;
 			}
@@ -78,7 +80,8 @@ public class clock : MonoBehaviour {
 
 			if (Application.loadedLevel == 2) {
 				fortheend.SetActive (true);
-				InvokeRepeating ("setfortheend", 0,0.01f);
+				if (!IsInvoking ("setfortheend"))
+					InvokeRepeating ("setfortheend", 0,0.01f);
 				if(once==0){
 					once =1;
 					try{

@@ -136,8 +136,9 @@ public GameObject fortheend;
 			GameObject.Find("TextUI").GetComponent<Text>().text = "I have nothing to take him down with...";
 			GameObject.Find("Capsule").GetComponent<ThidPersonExampleController>().enabled = true;
 		}
-			// Puts the room back so the puzzle can be retried: water and steam off, door closed,
-			// guard hidden and joystick shown.
+			// Hands control back and puts the room back so the puzzle can be retried: water and
+			// steam off, door closed, guard hidden and joystick shown.
+			GameObject.Find("Capsule").GetComponent<ThidPersonExampleController>().enabled = true;
 			hotwater.active = false;
 		hotwater.GetComponent<EllipsoidParticleEmitter>().ClearParticles();
 		steam.active = false;

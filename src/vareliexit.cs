@@ -31,8 +31,9 @@ public class vareliexit : MonoBehaviour
 		if (letsgo == 1) {
 			//rotate door slowly to show it opens and it doesnt just go away - slowly 2 * time.deltatime (1.0 / 60 second aka (a small amount)
 			porta.transform.rotation = Quaternion.Slerp (porta.transform.rotation, Quaternion.Euler (0, 24, 0), 2 * Time.deltaTime);
-			//activate body movement - method loadnext
-			InvokeRepeating ("loadnext", 3f, 0f);	
+			//activate body movement - method loadnext, once
+			if (!IsInvoking ("loadnext"))
+				InvokeRepeating ("loadnext", 3f, 0f);	
 		}
 	}
 	//if collide with something

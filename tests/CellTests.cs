@@ -150,6 +150,7 @@ public class CellTests
 	[InlineData (true, "badarea", "He saw me. In order to take him down I have to surprise him somehow.\nI should better keep my distance from him and have a clear view to the door…")]
 	[InlineData (false, "goodarea", "I have nothing to take him down with...")]
 	[InlineData (false, "badarea", "I have nothing to take him down with...")]
+	[InlineData (true, "corridor", "Guard: Hey! Knock it off with the steam!")]
 	public void BadAreaOrNoSoapHandsControlBackAndResetsTheRoom (bool withSoap, string area, string said)
 	{
 		if (withSoap)

@@ -107,7 +107,7 @@ public class DoorTests
 	}
 
 	[Fact]
-	public void BarrelOutsideTheTriggerOrTooFewBoxesIsNotRolled ()
+	public void BarrelOutsideTheTriggerOrTooFewBoxesIsNotRolledBeforeOrAfterTheRamp ()
 	{
 		Player.Tap (barrel);
 		Player.Tap (spot);
@@ -120,6 +120,13 @@ public class DoorTests
 		Assert.StartsWith ("That's a good idea, but it will hit the walls and not the door.", line.text);
 		Assert.Equal (0, barrel.GetComponent<touchvareli> ().isclickedbarrel);
 		Assert.True (barrel != null);
+		Player.Tap (platform);
+		Player.Tap (spot);
+		cube050.SendMessage ("OnTriggerExit", barrel.GetComponent<Collider> ());
+		Player.Tap (barrel);
+		Player.Tap (spot);
+		Assert.Equal ("That is not heavy, I can drag it...", line.text);
+		Assert.Equal (0, barrel.GetComponent<touchvareli> ().isclickedbarrel);
 	}
 
 	[Fact]

@@ -195,6 +195,11 @@ namespace UnityEngine
 			Engine.timers.RemoveAll (t => t.target == this && t.method == methodName);
 		}
 
+		public bool IsInvoking (string methodName)
+		{
+			return Engine.timers.Exists (t => t.target == this && t.method == methodName);
+		}
+
 		public void StartCoroutine (string methodName, object value)
 		{
 			Engine.Resume (new Engine.Timer { target = this, routine = (IEnumerator)Engine.Call (this, methodName, value) });
