@@ -28,14 +28,14 @@ public class TouchPlatform : MonoBehaviour
 		//set text "This may come handy…"
 		GameObject.Find ("TextUI").GetComponent<Text> ().text = "This may come handy…";
 		//for all gameobjects in type touvla (the columns)
-		foreach (GameObject velone in GameObject.FindGameObjectsWithTag("Touvlo")) 
+		foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag("Touvlo")) 
 		{
 			//change them to original material
-			velone.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
+			touvlo.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
 			//to not throw error as no script in them
 			try {
 				//if is clicked change it to 0 so you can click it to place it in the door, not used here
-				velone.GetComponent<Touvla> ().isselected = 0;
+				touvlo.GetComponent<Touvla> ().isselected = 0;
 			} catch {
 			}
 		}

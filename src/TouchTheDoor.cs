@@ -25,42 +25,42 @@ public class TouchTheDoor : MonoBehaviour
 	private void OnMouseDown ()
 	{
 		//find all objects that are of type touvla - of whatever material and type
-		foreach (GameObject velone in GameObject.FindGameObjectsWithTag ("Touvlo")) {
+		foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag ("Touvlo")) {
 			//to not throw error as no script in them
 			try {
 				//if one of them is selected
-				if (velone.GetComponent<Touvla> ().isselected == 1) {
+				if (touvlo.GetComponent<Touvla> ().isselected == 1) {
 					//if list Unity Game Object is empty - meaning is the first object to place with the doormat
 					if (GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count == 0) {
 						//move it to the mat in x,z
-						velone.gameObject.transform.position = new Vector3 (-4.9f, 0.19f, 0.085f);
+						touvlo.transform.position = new Vector3 (-4.9f, 0.19f, 0.085f);
 						//add to unity game object list so we make sure that the next ones will not go to the same y position
-						GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Add (velone.gameObject);
+						GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Add (touvlo);
 						//empty reset to 0,0,0
 						Vector3 moveTo = new Vector3 (0f, 0f, 0f);
 						//set new rotation
-						velone.gameObject.transform.rotation = Quaternion.Euler (moveTo);
+						touvlo.transform.rotation = Quaternion.Euler (moveTo);
 						//resize of collider to fit under door
-						velone.gameObject.GetComponent<BoxCollider> ().size = new Vector3 (0.9f, 0.5f, 2f);
+						touvlo.GetComponent<BoxCollider> ().size = new Vector3 (0.9f, 0.5f, 2f);
 						//fix center
-						velone.gameObject.GetComponent<BoxCollider> ().center = new Vector3 (0f, 0f, 0f);
+						touvlo.GetComponent<BoxCollider> ().center = new Vector3 (0f, 0f, 0f);
 						//else if (unity game object has count more than 0)
 					} else if (GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count > 0) {
 						//set object to door
-						velone.gameObject.transform.position = new Vector3 (-4.9f, GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects [(GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count - 1)].transform.position.y + 0.096f, 0.085f);
+						touvlo.transform.position = new Vector3 (-4.9f, GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects [(GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count - 1)].transform.position.y + 0.096f, 0.085f);
 						//set empty new
 						Vector3 moveTo = new Vector3 (0f, 0f, 0f);
 						//set new rotation
-						velone.gameObject.transform.rotation = Quaternion.Euler (moveTo);
+						touvlo.transform.rotation = Quaternion.Euler (moveTo);
 						//fix center
-						velone.gameObject.GetComponent<BoxCollider> ().center = new Vector3 (0f, 0f, 0f);
+						touvlo.GetComponent<BoxCollider> ().center = new Vector3 (0f, 0f, 0f);
 						//save to list
-						GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Add (velone.gameObject);
+						GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Add (touvlo);
 					}
 					//color change back to original
-					velone.gameObject.GetComponent<Renderer> ().material = theOldMaterialtouvla;
+					touvlo.GetComponent<Renderer> ().material = theOldMaterialtouvla;
 					//destroy chosen so we can choose another - if is not destroyed you can only change the color
-					Destroy (velone.gameObject.GetComponent<Touvla> ());
+					Destroy (touvlo.GetComponent<Touvla> ());
 				}
 			} catch {
 			}

@@ -30,12 +30,12 @@ public class Touchplatform2 : MonoBehaviour
 	private void OnMouseDown ()
 	{
 		//for all gameobjects in type touvla (the columns)
-		foreach (GameObject velone in GameObject.FindGameObjectsWithTag("Touvlo")) {
+		foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag("Touvlo")) {
 			//change them to original material
-			velone.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
+			touvlo.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
 			//to not throw error as no script in them
 			try {
-				velone.GetComponent<Touvla> ().isselected = 0;
+				touvlo.GetComponent<Touvla> ().isselected = 0;
 			} catch {
 			}
 		}

@@ -48,14 +48,14 @@ public class Touvla : MonoBehaviour
 			//change color to default of others
 			if (isselected == 0) {
 				//find all the columns and change their material back to default
-				foreach (GameObject velone in GameObject.FindGameObjectsWithTag("Touvlo")) {
+				foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag("Touvlo")) {
 
 					//find all columns
-					velone.GetComponent<Renderer> ().material = theOldMaterial;
+					touvlo.GetComponent<Renderer> ().material = theOldMaterial;
 
 					try {
 						//if their selection (click) is off - remove it and throw to catch not problem
-						velone.GetComponent<Touvla> ().isselected = 0;
+						touvlo.GetComponent<Touvla> ().isselected = 0;
 					} catch {
 					}
 				}

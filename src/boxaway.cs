@@ -26,10 +26,10 @@ public class boxaway : MonoBehaviour
 		//pushed
 		gameObject.GetComponent<Rigidbody> ().AddForce (Vector3.right * 70f);
 		//highlight off
-		foreach (GameObject velone in GameObject.FindGameObjectsWithTag("Touvlo")) {
-			velone.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
+		foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag("Touvlo")) {
+			touvlo.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
 			try {
-				velone.GetComponent<Touvla> ().isselected = 0;
+				touvlo.GetComponent<Touvla> ().isselected = 0;
 			} catch {
 			}
 		}

@@ -31,13 +31,13 @@ public class touchvareli : MonoBehaviour
 		//change subtitle - This is heavy...
 		GameObject.Find ("TextUI").GetComponent<Text> ().text = "This is heavy...";
 		//for all gameobjects in type touvla (the columns)
-		foreach (GameObject velone in GameObject.FindGameObjectsWithTag("Touvlo")) {
+		foreach (GameObject touvlo in GameObject.FindGameObjectsWithTag("Touvlo")) {
 			//change them to original material
-			velone.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
+			touvlo.GetComponent<Renderer> ().material = theOldMaterialtouvlo;
 			//to not throw error as no script in them
 			try {
 				//if is clicked change it to 0 so you can click it to place it in the door, not used here
-				velone.GetComponent<Touvla> ().isselected = 0;
+				touvlo.GetComponent<Touvla> ().isselected = 0;
 			} catch {
 			}
 		}
