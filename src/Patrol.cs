@@ -13,8 +13,6 @@ public class Patrol : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		var temp = new Vector3 (posX, posY , posZ + Mathf.PingPong (t * Time.time, l));
-
-		transform.position = temp; 
+		transform.position = new Vector3 (posX, posY , posZ + Mathf.PingPong (t * Time.time, l));
 	}
 }

@@ -13,8 +13,6 @@ public class PatrolY : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		var temp = new Vector3 (posX+Mathf.PingPong (t * Time.time, l) , posY , posZ);
-
-		transform.position = temp; 
+		transform.position = new Vector3 (posX+Mathf.PingPong (t * Time.time, l) , posY , posZ);
 	}
 }

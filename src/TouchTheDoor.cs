@@ -36,10 +36,8 @@ public class TouchTheDoor : MonoBehaviour
 						touvlo.transform.position = new Vector3 (-4.9f, 0.19f, 0.085f);
 						//add to unity game object list so we make sure that the next ones will not go to the same y position
 						GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Add (touvlo);
-						//empty reset to 0,0,0
-						Vector3 moveTo = new Vector3 (0f, 0f, 0f);
 						//set new rotation
-						touvlo.transform.rotation = Quaternion.Euler (moveTo);
+						touvlo.transform.rotation = Quaternion.identity;
 						//resize of collider to fit under door
 						touvlo.GetComponent<BoxCollider> ().size = new Vector3 (0.9f, 0.5f, 2f);
 						//fix center
@@ -48,10 +46,8 @@ public class TouchTheDoor : MonoBehaviour
 					} else if (GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count > 0) {
 						//set object to door
 						touvlo.transform.position = new Vector3 (-4.9f, GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects [(GameObject.Find ("Boole (1)").GetComponent<TouchTheDoor> ().unityGameObjects.Count - 1)].transform.position.y + 0.096f, 0.085f);
-						//set empty new
-						Vector3 moveTo = new Vector3 (0f, 0f, 0f);
 						//set new rotation
-						touvlo.transform.rotation = Quaternion.Euler (moveTo);
+						touvlo.transform.rotation = Quaternion.identity;
 						//fix center
 						touvlo.GetComponent<BoxCollider> ().center = new Vector3 (0f, 0f, 0f);
 						//save to list

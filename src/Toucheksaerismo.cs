@@ -30,8 +30,7 @@ int invokestarted;
 	void OnMouseDown(){
 		if(Touchstrwma.isclicked == 1){
 			Camera.main.GetComponent<AudioSource>().Play();
-			Vector3 m_EulerAngleVelocity = new Vector3(330,89,272);
-		strwma.transform.rotation = Quaternion.Euler(m_EulerAngleVelocity);
+		strwma.transform.rotation = Quaternion.Euler(330,89,272);
 		strwma.transform.position = new Vector3(-2.48f,1.56f,1.69f);
 		strwma.GetComponent<Renderer>().material = theOldMaterial;
 		Touchstrwma.isclicked = 3;
@@ -39,7 +38,7 @@ int invokestarted;
 		Destroy(gameObject.GetComponent<AudioSource>());
 		// If hot water is already running without cold, blocking the vent starts the steam and the
 		// guard timer right away. Update cancels the timer once cold comes on.
-		if(hotshower.active && !coldshower.active  && Touchstrwma.isclicked == 3 && !coldshower.active ){
+		if(hotshower.active && !coldshower.active && Touchstrwma.isclicked == 3){
 			steambotton.SetActive(true);
 				GameObject.Find("TextUI").GetComponent<Text>().text = "Let’s see if this draws the Guard’s attention… HELP, FIRE!";
 				invokestarted = 1;

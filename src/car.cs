@@ -68,7 +68,7 @@ public class car : MonoBehaviour
 	void StartLights ()
 	{
 		//car useable
-		rigid.GetComponent<Rigidbody>().isKinematic = false;
+		rigid.isKinematic = false;
 		//light and sirens sound
 		lights.SetActive (true);
 		//explodes in 5 seconds

@@ -125,7 +125,7 @@ public class clock : MonoBehaviour {
 			// For example, TimeLeft 125 gives 2 minutes and 5 seconds, formatted as 2:05 and shown
 			// as 02:05.
 			int minutes = Mathf.FloorToInt(PlayerPrefs.GetInt ("TimeLeft") / 60F);
-			int seconds = Mathf.FloorToInt (PlayerPrefs.GetInt ("TimeLeft") - minutes * 60);
+			int seconds = PlayerPrefs.GetInt ("TimeLeft") - minutes * 60;
 			string current = string.Format("{0:0}:{1:00}", minutes, seconds);
 			try{
 				GameObject.Find ("clock").GetComponent<Text> ().text = "0"+current;
