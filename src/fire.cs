@@ -13,9 +13,9 @@ public class fire : MonoBehaviour {
 	}
 	void Fire()
 	{
-		GameObject o = (GameObject)Instantiate (Resources.Load ("cannonball"));
-		o.transform.position= new Vector3(transform.position.x,transform.position.y,transform.position.z+0.5f);
-	o.GetComponent<Rigidbody>().AddForce(transform.forward * 1800f);
-	Destroy (o, 2.0f);
+		GameObject cannonball = (GameObject)Instantiate (Resources.Load ("cannonball"));
+		cannonball.transform.position= new Vector3(transform.position.x,transform.position.y,transform.position.z+0.5f);
+	cannonball.GetComponent<Rigidbody>().AddForce(transform.forward * 1800f);
+	Destroy (cannonball, 2.0f);
 	}
 }
