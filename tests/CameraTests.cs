@@ -1,5 +1,5 @@
 /*
- * Job 11, camera and looks: the pinch zoom, the camera following the player, and the small scripts
+ * Camera and looks: the pinch zoom, the camera following the player, and the small scripts
  * that set a look at start or on a timer.
  */
 using System.IO;

@@ -1,5 +1,5 @@
 /*
- * Job 4, the cell in level 2: the cloth on the vent, the showers' steam, the guard that it calls and
+ * The cell in level 2: the cloth on the vent, the showers' steam, the guard that it calls and
  * the soap thrown at his head.
  */
 using UnityEngine;

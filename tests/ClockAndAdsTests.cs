@@ -1,5 +1,5 @@
 /*
- * Job 1, the start of a level and the clock, and job 2, the first screen's ad.
+ * The start of a level and the clock, and the first screen's ad.
  */
 using GoogleMobileAds.Api;
 using UnityEngine;

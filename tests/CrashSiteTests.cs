@@ -1,5 +1,5 @@
 /*
- * Job 3, the crash site in level 1: the rock, the phone and the fall that takes Stanley to level 2.
+ * The crash site in level 1: the rock, the phone and the fall that takes Stanley to level 2.
  */
 using UnityEngine;
 using UnityEngine.UI;

@@ -1,5 +1,5 @@
 /*
- * Job 5, the door puzzle in level 3: boxes stacked at the door, the platform made a ramp and the
+ * The door puzzle in level 3: boxes stacked at the door, the platform made a ramp and the
  * barrel rolled down it into the door.
  */
 using UnityEngine;

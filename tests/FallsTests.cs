@@ -1,5 +1,5 @@
 /*
- * Job 7, the falls and obstacles: the triggers that take Stanley to another level, the crates, the
+ * The falls and obstacles: the triggers that take Stanley to another level, the crates, the
  * deadly light, the drops, the cannon, the patrols and the gravity of each level.
  */
 using System.Linq;

@@ -1,5 +1,5 @@
 /*
- * Job 10, menus and dialogs: credits, quit with its ad and dialog, and the ways back to level 0
+ * Menus and dialogs: credits, quit with its ad and dialog, and the ways back to level 0
  * and level 2.
  */
 using GoogleMobileAds.Api;

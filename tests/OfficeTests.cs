@@ -1,5 +1,5 @@
 /*
- * Job 8, the office level: lights, keypad, hints, the plant on the table, the torch and the CCTV,
+ * The office level: lights, keypad, hints, the plant on the table, the torch and the CCTV,
  * the hidden text and the window.
  */
 using UnityEngine;

@@ -1,5 +1,5 @@
 /*
- * Job 6, the ramps puzzle: the spheres turn the ramps, the right order sets them moving, and
+ * The ramps puzzle: the spheres turn the ramps, the right order sets them moving, and
  * makechild carries the player on what he stands on.
  */
 using UnityEngine;

@@ -1,5 +1,5 @@
 /*
- * Job 9, the truck escape: the truck comes, Stanley unlocks it, it drives off with the sirens and
+ * The truck escape: the truck comes, Stanley unlocks it, it drives off with the sirens and
  * explodes, and level 10 follows.
  */
 using UnityEngine;

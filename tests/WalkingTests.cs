@@ -1,5 +1,5 @@
 /*
- * Job 12, walking: the joystick moves the player, who faces his way and walks until it is let go.
+ * Walking: the joystick moves the player, who faces his way and walks until it is let go.
  */
 using UnityEngine;
 using Xunit;
